@@ -1,5 +1,4 @@
 using Amx.Core;
-using System.Runtime.CompilerServices;
 
 namespace Amx.Ops
 {

@@ -1,5 +1,4 @@
 using System;
-using Amx.Core;
 
 namespace Amx.Logic.Debug
 {

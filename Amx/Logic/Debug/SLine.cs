@@ -1,5 +1,4 @@
 using Amx.Core;
-using Amx.Strings;
 
 namespace Amx.Logic.Debug
 {
