@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using Amx.Core;
 using Amx.Strings;
 
@@ -23,9 +22,7 @@ namespace Amx.Logic.Debug
             {
                 // The decoder is built fresh for every symbol, so no decoder state is shared
                 // between files.
-                AsciiStringDecoder d = new AsciiStringDecoder(4);
-                this.info = d.GetString(info, 0, info.Length);
-                d = null;
+                this.info = new AsciiStringDecoder(4).GetString(info, 0, info.Length);
             }
         }
 
