@@ -6,7 +6,7 @@ using Xunit;
 namespace Security.Tests
 {
     /// <summary>
-    /// J5: enumerating an AMX file
+    /// Enumerating an AMX file
     /// </summary>
     public class AmxFileTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 namespace Security.Tests
 {
     /// <summary>
-    /// J2 to J4: debug files, lines, state machines and tags
+    /// Debug files, lines, state machines and tags
     /// </summary>
     public class DebugSymbolTests
     {

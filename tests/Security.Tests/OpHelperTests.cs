@@ -5,7 +5,7 @@ using Xunit;
 namespace Security.Tests
 {
     /// <summary>
-    /// J1: classifying opcodes
+    /// Classifying opcodes
     /// </summary>
     public class OpHelperTests
     {
